@@ -1,0 +1,9 @@
+// Stand-in for Melmedex.Utilities.Sdk's [Published] attribute.
+using System;
+
+namespace Melmedex.Utilities.Sdk
+{
+    public class PublishedAttribute : Attribute
+    {
+    }
+}
